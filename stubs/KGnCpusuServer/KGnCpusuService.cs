@@ -122,9 +122,8 @@ namespace KGnCpusuServer
 
         public int Generic(object[] pDataIN, out object[] pDataOUT)
         {
-            Registrar("Generic", (object)pDataIN);
-            pDataOUT = pDataIN;
-            return pDataIN.Length;
+            string pStError;
+            return Eco(pDataIN, out pDataOUT, out pStError, "Generic");
         }
 
         public DateTime BuscarFechaServidor()
