@@ -170,13 +170,10 @@ namespace KGnCpusuBD.Tests
         [Fact]
         public void FallaDelServidor_LlegaComoCOMException()
         {
-            object parametros = DBNull.Value;
             int registros;
-            Assert.Equal("Sesion no iniciada", Assert.Throws<COMException>(
-                () => kgncpusu.AS_GetRecords(proveedor, -1, out registros, 0, null, ref parametros, ref ownerData)).Message);
+            Assert.Equal("Sesion no iniciada", Assert.Throws<COMException>(() => Registros(-1, out registros)).Message);
             Login();
-            Assert.Equal("Proveedor no existe: " + proveedor, Assert.Throws<COMException>(
-                () => kgncpusu.AS_GetRecords(proveedor, -1, out registros, 0, null, ref parametros, ref ownerData)).Message);
+            Assert.Equal("Proveedor no existe: " + proveedor, Assert.Throws<COMException>(() => Registros(-1, out registros)).Message);
         }
 
         [Fact]
