@@ -194,14 +194,14 @@ namespace KGnCpusuBD.Tests
         }
 
         [Fact]
-        public void ServidorInalcanzable_ProgramLoginDevuelveCeroConElError()
+        public void ServidorInalcanzable_ProgramLoginDevuelveUnoConElError()
         {
             // Mono conecta ya en Set_Appserver: el servidor se pierde despues de iniciar sesion
             Login();
             host.Abort();
             object datos;
             string error;
-            Assert.Equal(0, Login("ana", out datos, out error));
+            Assert.Equal(1, Login("ana", out datos, out error));
             Assert.Equal(0, datos);
             Assert.False(string.IsNullOrEmpty(error));
         }

@@ -303,13 +303,13 @@ namespace KGnCpusuBD
             {
                 p_data_out = 0;
                 p_txtError = f.Message;
-                return 0;
+                return 1;
             }
             catch (System.TimeoutException f)
             {
                 p_data_out = 0;
                 p_txtError = f.Message;
-                return 0;
+                return 1;
             }
             catch (System.Exception f)
             {
