@@ -13,7 +13,7 @@ namespace KGnCpusuServer
         public static ServiceHost Iniciar(int puerto)
         {
             ServiceHost host = new ServiceHost(typeof(KGnCpusuService));
-            host.AddServiceEndpoint(typeof(IKGnCpusuWCF), new NetTcpBinding(SecurityMode.None),
+            host.AddServiceEndpoint(typeof(IKGnCpusuWCF), new NetTcpBinding(SecurityMode.Transport),
                 "net.tcp://localhost:" + puerto + "/KGnCpusu");
             // Mono's WCF hides a FaultException's message from the client unless this is set
             host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
