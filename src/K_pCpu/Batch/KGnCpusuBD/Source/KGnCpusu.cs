@@ -434,8 +434,7 @@ namespace KGnCpusuBD
             try
             {
                 object[] pDataIN2 = (object[])pDataIN;
-                int o = com.GenerarRMT(pDataIN2);
-                return o;
+                return com.GenerarRMT(pDataIN2);
             }
             catch (System.ServiceModel.FaultException f)
             {
